@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
-using VirtualSupplierService;
 using System.Security.Cryptography;
 using Thrift.Protocol;
 using Thrift.Transport;
