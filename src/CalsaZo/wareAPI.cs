@@ -31,7 +31,14 @@ namespace CalsaZo
         public string Host
         {
             get { return host; }
-            set { host = value; }
+            set
+            {
+                host = value;
+                Uri addr = new Uri(host + "/calsazo");  //初始化进行连接的地址
+                TTransport httpClient = new THttpClient(addr);
+                TProtocol protocol = new TBinaryProtocol(httpClient);  
+                client = new VirtualSupplierService.Client(protocol);  
+            }
         }
 
         private int pid=21;       
@@ -44,12 +51,9 @@ namespace CalsaZo
         /// </summary>
         public CalsaZo_client()
         {
-            // The endpoint is read from host only here, so setting Host after construction does
-            // not change where requests go.
-            Uri addr = new Uri(host + "/calsazo");  //初始化进行连接的地址
-            TTransport httpClient = new THttpClient(addr);
-            TProtocol protocol = new TBinaryProtocol(httpClient);  
-            client = new VirtualSupplierService.Client(protocol);  
+            // Builds the client for the default host. Setting Host later rebuilds it, so requests
+            // go to host + "/calsazo" for the host last set.
+            Host = host;
         }
 
         /// <summary>
@@ -234,16 +238,17 @@ namespace CalsaZo
     {
       private CalsaZo_client _myClient = new CalsaZo_client();
       /// <summary>
-      /// Each access copies pid and sign_key into the client, so these fields override the client's
-      /// own defaults. host is not copied.
+      /// Each access copies pid, sign_key and host into the client, so these fields override the
+      /// client's own defaults.
       /// </summary>
       public CalsaZo_client MyClinet
       {
           get{ 
-              // Because this runs on every access, changing pid or sign_key on the Controller
-              // takes effect on the next call.
+              // Because this runs on every access, changing pid, sign_key or host on the
+              // Controller takes effect on the next call.
               _myClient.PID = pid;
               _myClient.Sign_Key = sign_key;
+              _myClient.Host = host;
               return _myClient;
               }
       }
@@ -259,8 +264,6 @@ namespace CalsaZo
        /// <param name="errMsg"></param>
         public void getHistoryOdr(string date,  ref string errMsg)
         {
-            // InvalidOperation is caught below without setting errMsg, so errMsg stays empty
-            // whether or not the call failed.
             errMsg = string.Empty;
             try
             {
@@ -269,10 +272,13 @@ namespace CalsaZo
                 {
                      
                      var com_code = "com code:" + odr.Odrcode;
+
+                     Console.WriteLine(com_code);
                 }
             }
-            catch (InvalidOperation)
+            catch (InvalidOperation iop)
             {
+                errMsg = "Exception: \n" + iop.What + "\n" + iop.Why;
             }
         }
 
