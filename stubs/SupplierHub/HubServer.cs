@@ -43,7 +43,11 @@ namespace SupplierHub
                 {
                     context = listener.GetContext();
                 }
-                catch (Exception) when (!listener.IsListening)
+                catch (HttpListenerException)
+                {
+                    return;  // Stop closed the listener
+                }
+                catch (ObjectDisposedException)
                 {
                     return;
                 }
