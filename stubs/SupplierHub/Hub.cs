@@ -55,14 +55,9 @@ namespace SupplierHub
         private Supplier Check(int pid, long time, string sign)
         {
             Supplier supplier;
-            if (!suppliers.TryGetValue(pid, out supplier))
+            if (!suppliers.TryGetValue(pid, out supplier)
+                || sign != Convert.ToHexString(HMACMD5.HashData(Encoding.UTF8.GetBytes(supplier.SignKey), Encoding.UTF8.GetBytes(pid.ToString() + time.ToString()))))
                 throw new InvalidOperation { What = 1, Why = "sign error" };
-            using (HMACMD5 hmac = new HMACMD5(Encoding.UTF8.GetBytes(supplier.SignKey)))
-            {
-                string expected = Convert.ToHexString(hmac.ComputeHash(Encoding.UTF8.GetBytes(pid.ToString() + time.ToString())));
-                if (sign != expected)
-                    throw new InvalidOperation { What = 1, Why = "sign error" };
-            }
             return supplier;
         }
 
