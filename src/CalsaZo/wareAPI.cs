@@ -366,6 +366,7 @@ namespace CalsaZo
         /// <param name="errMsg"></param>
         public void getSupplierProductList( ref string errMsg)
         {
+            errMsg = string.Empty;
             try
             {
                 Dictionary<string, Dictionary<string, int>> spl = MyClinet.getSupplierProductList();
@@ -378,7 +379,7 @@ namespace CalsaZo
             }
             catch (InvalidOperation iop)
             {
-                Console.WriteLine("Exception: \n" + iop.What + "\n" + iop.Why);
+                errMsg = "Exception: \n" + iop.What + "\n" + iop.Why;
             }
 
         }
