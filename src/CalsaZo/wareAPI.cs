@@ -70,15 +70,13 @@ namespace CalsaZo
         private string getSign(string time)
         {
             //连接pid和time
-            int rand_num= pid;
             // HMAC-MD5 keyed with sign_key over pid and time joined with no separator. For
             // example, pid 21 and time 1500000000 sign "211500000000".
             var alg = new System.Security.Cryptography.HMACMD5();
             // The key and the source both use Encoding.Default, the system code page, so non-ASCII
             // key characters depend on the machine's locale.
             alg.Key = System.Text.Encoding.Default.GetBytes(sign_key);
-            string concatString = "";
-            string source = string.Join(concatString, rand_num.ToString(), time);
+            string source = string.Join("", pid.ToString(), time);
             Console.WriteLine(source);
             //对连接结果进行MD5哈希。
             byte[] md5Result = alg.ComputeHash(System.Text.Encoding.Default.GetBytes(source));
