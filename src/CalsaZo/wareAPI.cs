@@ -108,10 +108,10 @@ namespace CalsaZo
         /// <returns></returns>
         public long getUnixTimestamp()
         {
-            DateTime basetime = new DateTime(1970, 1, 1);
+            DateTime basetime = DateTime.UnixEpoch;
             // Ticks are 100 ns, or 10,000,000 per second. Integer division truncates to whole
             // seconds since 1970-01-01 UTC.
-            return ((DateTime.UtcNow.Ticks) - (basetime.Ticks)) / 10000000;
+            return ((DateTime.UtcNow.Ticks) - (basetime.Ticks)) / TimeSpan.TicksPerSecond;
         }
 
       #region  API接口关联函数
