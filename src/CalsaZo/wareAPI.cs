@@ -299,9 +299,9 @@ namespace CalsaZo
                     var sku_bar_code = item.Key;
                     foreach (var item2 in item.Value)
                     {
-                        var sku_color = sku_bar_code + item2.Key;
+                        var sku_id = sku_bar_code + item2.Key;
                         var sku_quantity = item2.Value;
-                        result.Add(new Ware(sku_color, sku_quantity));
+                        result.Add(new Ware(sku_id, sku_quantity));
                     }
                 }
                 errMsg = string.Empty;
@@ -340,9 +340,9 @@ namespace CalsaZo
                         var sku_bar_code = item2.Key;
                         foreach (var item3 in item2.Value)
                         {
-                            var sku_color = sku_bar_code + item3.Key;
+                            var sku_id = sku_bar_code + item3.Key;
                             var sku_quantity = item3.Value;
-                            odr._wareS.Add(new Ware(sku_color, sku_quantity));
+                            odr._wareS.Add(new Ware(sku_id, sku_quantity));
                         }
                     }
                     result.Add(odr);
@@ -395,7 +395,7 @@ namespace CalsaZo
             errMsg = string.Empty;
             Dictionary<string, Dictionary<string, int>> cominfos = new Dictionary<string, Dictionary<string, int>>();
             Dictionary<string, int> sku = new Dictionary<string, int>();
-            List<string> it = new List<string>();
+            List<string> com_codes = new List<string>();
 
             // Collects the distinct product codes in first-seen order, so each code gets exactly
             // one inner dictionary.
@@ -403,7 +403,7 @@ namespace CalsaZo
             {
                 var com_code = item.Key.Substring(0, 13);  // 取前13位是com code
                 var flag = false;
-                foreach (var i in it)
+                foreach (var i in com_codes)
                 {
                     if (com_code == i)
                     {
@@ -415,17 +415,17 @@ namespace CalsaZo
                 }
                 if (!flag)
                 {
-                    it.Add(com_code);
+                    com_codes.Add(com_code);
                 }
             }
 
 
 
 
-            foreach (var i in it)
+            foreach (var i in com_codes)
             {
                 var cc = string.Empty;
-                var color = string.Empty;
+                var size = string.Empty;
                 int quantity = 0;
                 sku = new Dictionary<string, int>();
 
@@ -434,11 +434,11 @@ namespace CalsaZo
                 foreach (var item in skus)
                 {
                     cc = item.Key.Substring(0, 13);  // 取前13位是com code
-                    color = item.Key.Substring(13, 2);
+                    size = item.Key.Substring(13, 2);
                     quantity = item.Value;
                     if (cc == i)
                     {
-                        sku.Add(color, quantity);
+                        sku.Add(size, quantity);
                     }
                 }
                 cominfos.Add(i, sku);
@@ -447,16 +447,16 @@ namespace CalsaZo
             // An empty skus still sends one request, with an empty map.
             try
             {
-                operResult errorMessage = MyClinet.updateProductSizeInfos(cominfos);
+                operResult oper_result = MyClinet.updateProductSizeInfos(cominfos);
                 // A non-empty SuccessMsg wins. Otherwise FailureMsg is returned, even if it is
                 // empty too.
-                if (!string.IsNullOrEmpty(errorMessage.SuccessMsg))
+                if (!string.IsNullOrEmpty(oper_result.SuccessMsg))
 
                 {
-                    errMsg = errorMessage.SuccessMsg;
+                    errMsg = oper_result.SuccessMsg;
                 }
                 else
-                    errMsg = errorMessage.FailureMsg;
+                    errMsg = oper_result.FailureMsg;
             }
             catch (InvalidOperation iop)
             {
@@ -484,13 +484,13 @@ namespace CalsaZo
             {               
                 var odrCode = order._orderID;
                 com = new Dictionary<string, Dictionary<string, int>>();
-                List<string> it = new List<string>();
+                List<string> com_codes = new List<string>();
                 // Ware._skuID must be at least 15 characters here. The first 13 are the product
                 // code and the next 2 are the size.
                 foreach(Ware W in order._wareS)
                 {
                     var flag = false;
-                    foreach (var i in it)
+                    foreach (var i in com_codes)
                     {
                         if (W._skuID.Substring(0,13) == i)
                         {
@@ -501,11 +501,11 @@ namespace CalsaZo
                     }
                     if (!flag)
                     {   
-                        it.Add(W._skuID.Substring(0,13));
+                        com_codes.Add(W._skuID.Substring(0,13));
                     }
                 }
 
-                foreach(var i in it)
+                foreach(var i in com_codes)
                 {
                     sku = new Dictionary<string, int>();
                     foreach (Ware W in order._wareS)
@@ -530,14 +530,14 @@ namespace CalsaZo
                 // separator.
                 foreach (var i in odr)
                 {
-                    operResult errorMessage = MyClinet.confirmInStock(i.Key, i.Value);
-                    if (!string.IsNullOrEmpty(errorMessage.SuccessMsg))
+                    operResult oper_result = MyClinet.confirmInStock(i.Key, i.Value);
+                    if (!string.IsNullOrEmpty(oper_result.SuccessMsg))
                     {
 
-                        errMsg += errorMessage.SuccessMsg;
+                        errMsg += oper_result.SuccessMsg;
                     }
                     else
-                        errMsg += errorMessage.FailureMsg;
+                        errMsg += oper_result.FailureMsg;
                 }
             }
             catch (InvalidOperation iop)
@@ -566,11 +566,11 @@ namespace CalsaZo
                     deli = new List<string>();
                     
                     deli.Add(order._orderID);
-                    operResult errorMessage = MyClinet.confirmDelivery(deli, order._shipCompany, order._shipCode);
-                    if (!string.IsNullOrEmpty(errorMessage.SuccessMsg))
-                        errMsg += errorMessage.SuccessMsg;
+                    operResult oper_result = MyClinet.confirmDelivery(deli, order._shipCompany, order._shipCode);
+                    if (!string.IsNullOrEmpty(oper_result.SuccessMsg))
+                        errMsg += oper_result.SuccessMsg;
                     else
-                        errMsg += errorMessage.FailureMsg;
+                        errMsg += oper_result.FailureMsg;
                 }
             }
             catch (InvalidOperation iop)
